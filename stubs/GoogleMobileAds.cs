@@ -11,8 +11,7 @@ namespace GoogleMobileAds.Api
 
     public static class MobileAds
     {
-        public static string AppId;
-        public static void Initialize(string appId) { AppId = appId; }
+        public static void Initialize(string appId) { }
     }
 
     public class BannerView

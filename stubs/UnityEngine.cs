@@ -4,9 +4,9 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public struct Vector2 { public float x, y; }
-    public struct Vector3 { public float x, y, z; }
-    public struct Color { public float r, g, b, a; }
+    public struct Vector2 { public float y; }
+    public struct Vector3 { public float y; }
+    public struct Color { public float a; }
     public class SerializeField : System.Attribute { }
     public static class Debug { public static bool isDebugBuild = true; }
 
@@ -37,11 +37,11 @@ namespace UnityEngine
     }
 
     public class MonoBehaviour : Component { }
-    public class Transform : Component { public Vector3 localScale = new Vector3 { x = 1, y = 1, z = 1 }; }
+    public class Transform : Component { public Vector3 localScale = new Vector3 { y = 1 }; }
     public class RectTransform : Transform { public Vector2 anchoredPosition; }
 }
 
 namespace UnityEngine.UI
 {
-    public class Image : MonoBehaviour { public Color color = new Color { r = 1, g = 1, b = 1, a = 1 }; }
+    public class Image : MonoBehaviour { public Color color = new Color { a = 1 }; }
 }
